@@ -1,0 +1,7 @@
+using System.Diagnostics.CodeAnalysis;
+
+namespace SoldeNor.SmartBrowser.Mui;
+
+[ExcludeFromCodeCoverage]
+public class SmartBrowserMuiHack {
+}

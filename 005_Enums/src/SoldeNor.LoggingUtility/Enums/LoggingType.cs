@@ -1,0 +1,21 @@
+using System.ComponentModel;
+
+namespace SoldeNor.LoggingUtility.Enums;
+
+public enum LoggingType
+{
+    [Description("EMPTY")]
+    Empty,
+
+    [Description("DEBUG")]
+    Debug,
+
+    [Description("ERROR")]
+    Error,
+
+    [Description("SOFT ERROR")]
+    SoftError,
+
+    [Description("HARD ERROR")]
+    HardError
+}

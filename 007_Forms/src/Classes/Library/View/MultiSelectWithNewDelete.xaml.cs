@@ -1,0 +1,7 @@
+namespace SoldeNor.Revit.FramingExtensions4D.Classes.Library.View
+{
+    /// <summary>
+    /// Interaction logic for MultiSelectWithNewDelete.xaml
+    /// </summary>
+    public partial class MultiSelectWithNewDelete { public MultiSelectWithNewDelete() { InitializeComponent(); } }
+}

@@ -1,0 +1,7 @@
+namespace SoldeNor.Revit.FramingExtensions4D.Classes.Library.View
+{
+    /// <summary>
+    /// Interaction logic for NewAndDeleteButtonControl.xaml
+    /// </summary>
+    public partial class NewAndDeleteButtonControl { public NewAndDeleteButtonControl() { InitializeComponent(); } }
+}

@@ -1,0 +1,11 @@
+using System.Windows.Controls;
+
+namespace SoldeNor.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views;
+
+public partial class GlobalGeometryMeasureSettingsView : UserControl
+{
+    public GlobalGeometryMeasureSettingsView()
+    {
+        InitializeComponent();
+    }
+}

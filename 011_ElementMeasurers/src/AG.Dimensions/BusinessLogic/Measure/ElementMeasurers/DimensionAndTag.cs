@@ -1,0 +1,16 @@
+using Autodesk.Revit.DB;
+
+namespace SoldeNor.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasurers
+{
+    public class DimensionAndTag
+    {        
+        public Dimension Dimension { get; set; }
+        public IndependentTag Tag { get; set; }
+
+        public DimensionAndTag(Dimension dimension, IndependentTag tag)
+        {            
+            Dimension = dimension;
+            Tag = tag;  
+        }
+    }
+}
