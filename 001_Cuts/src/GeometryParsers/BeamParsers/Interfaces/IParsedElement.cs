@@ -1,0 +1,5 @@
+namespace SoldeNor.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
+
+public interface IParsedElement
+{
+}

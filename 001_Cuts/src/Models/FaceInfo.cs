@@ -1,0 +1,5 @@
+namespace SoldeNor.GeometryAnalyzer.Models;
+
+public class FaceInfo
+{
+}

@@ -1,0 +1,27 @@
+using System.IO;
+
+namespace SoldeNor.Utilities
+{
+    public class InputOutputUtilities
+    {
+        public static bool DirectoryExists(string path)
+        {
+            return Directory.Exists(path);
+        }
+
+        public static void CreateDirectory(string path)
+        {
+            Directory.CreateDirectory(path);
+        }
+
+        public static void DeleteFile(string path)
+        {
+            File.Delete(path);
+        }
+
+        public static void CopyFile(string source, string destination)
+        {
+            File.Copy(source, destination, true);
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using Autodesk.Revit.DB;
+
+namespace SoldeNor.Geometry
+{
+    public class LineUtils
+    {
+        /// <summary>
+        /// Lines are equal when start meets start and end meets end
+        /// </summary>
+        public static bool AreLinesEqual(Line line1, Line line2)
+        {
+            return CurveUtils.GetEndPoint(line1, 0).IsAlmostEqualTo(CurveUtils.GetEndPoint(line2, 0))
+                && CurveUtils.GetEndPoint(line1, 1).IsAlmostEqualTo(CurveUtils.GetEndPoint(line2, 1));
+        }
+    }
+}
