@@ -1,0 +1,5 @@
+namespace SoldeNor.Revit.FramingExtensions4D.Classes.WorkShop.SmartTags;
+
+public class TaggingConfiguration
+{
+}

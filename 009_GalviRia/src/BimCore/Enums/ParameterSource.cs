@@ -1,0 +1,6 @@
+namespace SoldeNor.BimCore.Enums;
+
+public enum ParameterSource
+{
+    Project
+}

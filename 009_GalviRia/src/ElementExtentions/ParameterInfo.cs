@@ -1,0 +1,20 @@
+using Autodesk.Revit.DB;
+
+namespace SoldeNor.ElementExtentions;
+
+public class ParameterInfo
+{
+    public ParameterInfo(string name, StorageType storageType)
+    {
+        Name = name;
+        StorageType = storageType;
+    }
+
+    public string Name { get; }
+
+    public StorageType StorageType { get; }
+
+    public bool Virtual { get; set; }
+
+    public string Uid { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace SoldeNor.Revit.FramingDimensioning.BusinessLogic.Factories.Helpers
+{
+    public class ElementOrLinkedElement
+    {
+    }
+}
