@@ -1,0 +1,7 @@
+namespace SoldeNor.Wpf.Styles;
+
+public enum ThemeType
+{
+    Light,
+    Dark
+}

@@ -1,0 +1,6 @@
+namespace SoldeNor.HelpWindow.ToolTipModlessWindow
+{
+    public class HelpItem
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SoldeNor.TreeListViewControl.TreeListViewCustom
+{
+    public class TextChangedBehavior
+    {
+    }
+}
