@@ -5,6 +5,12 @@ using Autodesk.Revit.ApplicationServices;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using SoldeNor.Geometry;
+using SoldeNor.Revit.FramingExtensions4D.Classes.DataClasses;
+using SoldeNor.Revit.FramingExtensions4D.Classes.Framing.Logic.Processed;
+using SoldeNor.Revit.FramingExtensions4D.Classes.Utils;
+using SoldeNor.Revit.FramingExtensions4D.Classes.WorkShop;
+using SoldeNor.Revit.FramingExtensions4D.Forms;
+using SoldeNor.WorkshopDrawings.Assembly.Log;
 using SoldeNor.Utilities.AppDomainUtils;
 
 namespace SoldeNor.Example
@@ -39,6 +45,17 @@ namespace SoldeNor.Example
                 Line.CreateBound(new XYZ(0, 0, 0), new XYZ(1, 0, 0))
             };
             Console.WriteLine($"Distinct lines: {lines.Distinct(new LineComparer()).Count()} of {lines.Length}");
+
+            GLOBAL_STATE.FRAME_HOST_TYPE = FRAME_HOST_TYPE.FLOOR;
+            var floor = new TreeNodesInfoVM(FrameHostType.FloorFrame);
+            var nodes = new[] { floor.CommonSettings, floor.WallFraming, floor.WindowFraming, floor.Ridge, floor.Nogging, floor.Nogging2, floor.Brace };
+            Console.WriteLine("Floor tree: " + string.Join(", ", nodes.Select(node => node.DisplayName)));
+
+            var document = new Document();
+            new View(document, new ElementId(1), "Level 1");
+            var view = new View(document, new ElementId(2), "Section");
+            bool set = new ViewConfigItem().SetViewName(view, "Level 1");
+            Console.WriteLine($"Set view name \"Level 1\": {set}, the view keeps \"{view.Name}\"; logged: {AssemblyErrorLoger.Items.Last().Message}");
         }
     }
 }

@@ -41,10 +41,6 @@ namespace Autodesk.Revit.DB
     {
     }
 
-    public class View
-    {
-    }
-
     public enum StorageType
     {
         None,

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.ExtensibleStorage;
 using Autodesk.Revit.DB.Structure;
 using SoldeNor.Revit.FramingExtensions4D.Classes.DataClasses;
 using SoldeNor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;

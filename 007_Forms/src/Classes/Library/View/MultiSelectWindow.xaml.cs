@@ -1,5 +1,3 @@
-using SoldeNor.Revit.FramingExtensions4D.Classes.Library.Model;
-using SoldeNor.Revit.FramingExtensions4D.Classes.Library.ViewModel;
 using SoldeNor.Wpf.Preload;
 using System.Windows;
 using System.Windows.Controls;

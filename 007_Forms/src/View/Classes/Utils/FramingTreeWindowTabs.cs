@@ -27,6 +27,11 @@ public class MouseMoveChangeImageTabBase : TreeViewTabProviderWithAddRemove
         WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction) : base(addTabAction, removeTabAction)
     {
     }
+    public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction,
+        WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction, WeakFunc<bool> canAddTab, WeakFunc<bool> canRemoveTab)
+        : base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
+    {
+    }
 
     public void SetDefaultImages()
     {

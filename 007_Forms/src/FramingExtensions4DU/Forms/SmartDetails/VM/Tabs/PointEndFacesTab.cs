@@ -1,5 +1,6 @@
 using SoldeNor.CommonControls.UI.TreeConfiguration.Classes;
 using SoldeNor.Revit.FramingExtensions4D.Classes.Utils;
+using SoldeNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using SoldeNor.Wpf.Extensions.EventsHandlers.WeakAction;
 using System;
 using System.Runtime.InteropServices;

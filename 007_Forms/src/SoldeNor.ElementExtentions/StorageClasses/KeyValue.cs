@@ -1,0 +1,6 @@
+namespace SoldeNor.ElementExtentions.StorageClasses
+{
+    public class KeyValue
+    {
+    }
+}

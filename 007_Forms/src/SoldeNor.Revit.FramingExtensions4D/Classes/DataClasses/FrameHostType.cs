@@ -1,0 +1,9 @@
+namespace SoldeNor.Revit.FramingExtensions4D.Classes.DataClasses
+{
+    public enum FrameHostType
+    {
+        WallFrame,
+        FloorFrame,
+        RoofFrame
+    }
+}

@@ -1,0 +1,7 @@
+namespace SoldeNor.Revit.FramingExtensions4D.Forms.AssemblyErrorReport
+{
+    public enum ReportItemType
+    {
+        Error
+    }
+}

@@ -1,0 +1,71 @@
+using System;
+using System.Reflection;
+
+namespace SoldeNor.Wpf.Extensions.EventsHandlers.WeakAction
+{
+    /// <summary>An action held without keeping its target alive</summary>
+    public class WeakAction<T>
+    {
+        private readonly Action<T> _staticAction;
+        private readonly WeakReference _target;
+        private readonly MethodInfo _method;
+
+        public WeakAction(Action<T> action)
+        {
+            if (action.Target == null)
+            {
+                _staticAction = action;
+            }
+            else
+            {
+                _target = new WeakReference(action.Target);
+                _method = action.Method;
+            }
+        }
+
+        public void Execute(T parameter)
+        {
+            if (_staticAction != null)
+            {
+                _staticAction(parameter);
+                return;
+            }
+            object target = _target.Target;
+            if (target != null)
+            {
+                _method.Invoke(target, new object[] { parameter });
+            }
+        }
+    }
+
+    /// <summary>A function held without keeping its target alive; gives the default once the target is gone</summary>
+    public class WeakFunc<TResult>
+    {
+        private readonly Func<TResult> _staticFunc;
+        private readonly WeakReference _target;
+        private readonly MethodInfo _method;
+
+        public WeakFunc(Func<TResult> func)
+        {
+            if (func.Target == null)
+            {
+                _staticFunc = func;
+            }
+            else
+            {
+                _target = new WeakReference(func.Target);
+                _method = func.Method;
+            }
+        }
+
+        public TResult Execute()
+        {
+            if (_staticFunc != null)
+            {
+                return _staticFunc();
+            }
+            object target = _target.Target;
+            return target != null ? (TResult)_method.Invoke(target, null) : default;
+        }
+    }
+}

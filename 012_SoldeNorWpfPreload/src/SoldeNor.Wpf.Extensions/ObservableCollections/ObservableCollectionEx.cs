@@ -1,0 +1,8 @@
+using System.Collections.ObjectModel;
+
+namespace SoldeNor.Wpf.Extensions.ObservableCollections
+{
+    public class ObservableCollectionEx<T> : ObservableCollection<T>
+    {
+    }
+}
