@@ -4,7 +4,6 @@ using System.Windows;
 using SoldeNor.Common.UI.ViewInitialization;
 using SoldeNor.Common.UI.ViewInitialization.ViewInitiliazers;
 using SoldeNor.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
-using SoldeNor.Wpf.MuiManagers;
 
 namespace SoldeNor.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
 {
