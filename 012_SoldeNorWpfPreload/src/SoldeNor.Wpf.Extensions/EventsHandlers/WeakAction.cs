@@ -3,69 +3,62 @@ using System.Reflection;
 
 namespace SoldeNor.Wpf.Extensions.EventsHandlers.WeakAction
 {
-    /// <summary>An action held without keeping its target alive</summary>
-    public class WeakAction<T>
+    /// <summary>A delegate held without keeping its target alive</summary>
+    public abstract class WeakDelegate
     {
-        private readonly Action<T> _staticAction;
+        private readonly Delegate _staticDelegate;
         private readonly WeakReference _target;
         private readonly MethodInfo _method;
 
-        public WeakAction(Action<T> action)
+        protected WeakDelegate(Delegate callback)
         {
-            if (action.Target == null)
+            if (callback.Target == null)
             {
-                _staticAction = action;
+                _staticDelegate = callback;
             }
             else
             {
-                _target = new WeakReference(action.Target);
-                _method = action.Method;
+                _target = new WeakReference(callback.Target);
+                _method = callback.Method;
             }
+        }
+
+        /// <summary>Calls the delegate; does nothing and gives null once its target is gone</summary>
+        protected object Invoke(params object[] arguments)
+        {
+            if (_staticDelegate != null)
+            {
+                return _staticDelegate.DynamicInvoke(arguments);
+            }
+            object target = _target.Target;
+            return target != null ? _method.Invoke(target, arguments) : null;
+        }
+    }
+
+    /// <summary>An action held without keeping its target alive</summary>
+    public class WeakAction<T> : WeakDelegate
+    {
+        public WeakAction(Action<T> action) : base(action)
+        {
         }
 
         public void Execute(T parameter)
         {
-            if (_staticAction != null)
-            {
-                _staticAction(parameter);
-                return;
-            }
-            object target = _target.Target;
-            if (target != null)
-            {
-                _method.Invoke(target, new object[] { parameter });
-            }
+            Invoke(parameter);
         }
     }
 
     /// <summary>A function held without keeping its target alive; gives the default once the target is gone</summary>
-    public class WeakFunc<TResult>
+    public class WeakFunc<TResult> : WeakDelegate
     {
-        private readonly Func<TResult> _staticFunc;
-        private readonly WeakReference _target;
-        private readonly MethodInfo _method;
-
-        public WeakFunc(Func<TResult> func)
+        public WeakFunc(Func<TResult> func) : base(func)
         {
-            if (func.Target == null)
-            {
-                _staticFunc = func;
-            }
-            else
-            {
-                _target = new WeakReference(func.Target);
-                _method = func.Method;
-            }
         }
 
         public TResult Execute()
         {
-            if (_staticFunc != null)
-            {
-                return _staticFunc();
-            }
-            object target = _target.Target;
-            return target != null ? (TResult)_method.Invoke(target, null) : default;
+            object result = Invoke();
+            return result != null ? (TResult)result : default;
         }
     }
 }
