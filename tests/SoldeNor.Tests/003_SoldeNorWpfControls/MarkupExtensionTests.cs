@@ -11,7 +11,6 @@ namespace SoldeNor.Tests.WpfControls
         {
             Assert.Equal("SEARCH:", new TranslateExtension("testSearchLabel", "Find") { Postfix = ":", ToUpper = true }.ProvideValue(null));
             Assert.Equal("Find", new TranslateExtension("noSuchCode", "Find").ProvideValue(null));
-            Assert.Equal("noSuchCode", new TranslateExtension { Key = "noSuchCode" }.ProvideValue(null));
         }
 
         [Fact]

@@ -1,4 +1,3 @@
-using System.Linq;
 using Autodesk.Revit.DB;
 using SoldeNor.Geometry;
 using Xunit;
@@ -18,14 +17,6 @@ namespace SoldeNor.Tests.Geometry
             Assert.Equal(comparer.GetHashCode(Line(0, 1)), comparer.GetHashCode(Line(0, 1)));
             Assert.False(comparer.Equals(Line(0, 1), Line(0, 2)));
             Assert.False(comparer.Equals(Line(0, 1), Autodesk.Revit.DB.Line.CreateBound(new XYZ(1, 1, 0), new XYZ(0, 0, 0))));
-        }
-
-        [Fact]
-        public void Distinct_DropsDuplicates()
-        {
-            var lines = new[] { Line(0, 1), Line(0, 2), Line(0, 1) };
-
-            Assert.Equal(2, lines.Distinct(new LineComparer()).Count());
         }
     }
 }

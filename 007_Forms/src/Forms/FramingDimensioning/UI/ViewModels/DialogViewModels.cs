@@ -1,3 +1,4 @@
+using System.Collections.ObjectModel;
 using SoldeNor.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base;
 
 namespace SoldeNor.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels
@@ -24,6 +25,9 @@ namespace SoldeNor.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewMo
             get { return _isLoaded; }
             private set { _isLoaded = value; OnPropertyChanged(); }
         }
+
+        /// <summary>The measure details in the order the user puts them in; whoever opens the dialog fills it</summary>
+        public ObservableCollection<object> OrderedMeasureDetails { get; } = new ObservableCollection<object>();
 
         public void Load()
         {
