@@ -1,5 +1,7 @@
+using System;
 using System.Drawing;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Windows.Media.Imaging;
 
 namespace SoldeNor.Utilities
@@ -19,9 +21,18 @@ namespace SoldeNor.Utilities
                 using (var bitmap = new Bitmap(stream))
                 using (var bitmap16 = new Bitmap(bitmap, 16, 16))
                 {
-                    return Icon.FromHandle(bitmap16.GetHicon());
+                    IntPtr handle = bitmap16.GetHicon();
+                    using (var icon = Icon.FromHandle(handle))
+                    {
+                        var copy = (Icon)icon.Clone();
+                        DestroyIcon(handle);
+                        return copy;
+                    }
                 }
             }
         }
+
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr handle);
     }
 }

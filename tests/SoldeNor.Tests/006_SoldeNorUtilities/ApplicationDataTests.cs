@@ -69,6 +69,7 @@ namespace SoldeNor.Tests.Utilities
             RenameFile("old.txt", "new.txt");
             Assert.False(File.Exists(GetFilePath("old.txt")));
             Assert.Equal("text", File.ReadAllText(GetFilePath("new.txt")));
+            Assert.Throws<FileNotFoundException>(() => RenameFile("old.txt", "other.txt"));
 
             string copy = CopyFile2IsolatedStorage(GetFilePath("new.txt"), "copy.txt");
             Assert.Equal(GetFilePath("copy.txt"), copy);

@@ -523,7 +523,7 @@ namespace SoldeNor.Utilities.AppDomainUtils
                     return Serializer.DeserializeXml(oSerializationClass, IsoFileName, false);
                 }
             }
-            catch (Exception ex)
+            catch (Exception ex) when (catchExceptions)
             {
                 return null;
             }
@@ -555,7 +555,7 @@ namespace SoldeNor.Utilities.AppDomainUtils
             }
             catch (Exception ex)
             {
-                
+                throw;
             }
             
         }

@@ -193,7 +193,7 @@ namespace SoldeNor.Utilities.AppDomainUtils
             try
             {
                 string url = GetHelpUrl("");
-                if (url != null)
+                if (!string.IsNullOrWhiteSpace(url))
                     HttpLinkLauncher.OpenLink(url);
             }
             catch (Exception ex)

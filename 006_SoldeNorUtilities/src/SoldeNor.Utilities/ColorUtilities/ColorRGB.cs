@@ -57,7 +57,7 @@ namespace SoldeNor.Utilities.ColorUtilities
             {
                 double m = L + L - v;
                 double sv = (v - m) / v;
-                H *= 6.0;
+                H = (H == 1.0 ? 0.0 : H) * 6.0;
                 int sextant = (int)H;
                 double fract = H - sextant;
                 double vsf = v * sv * fract;
