@@ -38,10 +38,10 @@ namespace SoldeNor.Tests.Forms
         [Fact]
         public void SetViewName_WithRetry_TakesTheNextFreeNumber()
         {
-            Assert.False(new ViewConfigItem().SetViewName(_view, "Name", tryToSetOtherNameIfFailedToSetPassedOne: true));
+            Assert.True(new ViewConfigItem().SetViewName(_view, "Name", tryToSetOtherNameIfFailedToSetPassedOne: true));
 
             Assert.Equal("Name 2", _view.Name);
-            Assert.Single(AssemblyErrorLoger.Items);
+            Assert.Empty(AssemblyErrorLoger.Items);
         }
 
         [Fact]

@@ -54,7 +54,7 @@ namespace SoldeNor.Revit.FramingExtensions4D.Forms
 
         TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming", ""), 
             "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png", 
-            "WindowFraming", "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png");
+            "WindowFraming", "WindowFraming");
         public TreeNodeInfoVM WindowFraming
         {
             get { return _windowFraming; }

@@ -37,6 +37,7 @@ namespace SoldeNor.Revit.FramingExtensions4D.Classes.WorkShop
 
                                 if (view.GetViewName() == viewNamePrefix + OtherName)
                                 {
+                                    name = OtherName;
                                     break;
                                 }
                                 else
@@ -75,6 +76,13 @@ namespace SoldeNor.Revit.FramingExtensions4D.Classes.WorkShop
             }
             catch
             {
+                if (addErrorsToLog)
+                {
+                    AssemblyErrorLoger.Log(ReportItemType.Error, view, string.Format(
+                        (ML.GetString(Resources.ML.SmartAssemblies.warnSettingAssemblyViewNameFailed)), viewNamePrefix + name));
+                }
+
+                return false;
             }
 
             return true;
