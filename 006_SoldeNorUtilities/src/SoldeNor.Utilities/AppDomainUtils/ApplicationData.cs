@@ -80,10 +80,10 @@ namespace SoldeNor.Utilities.AppDomainUtils
         {
             string applicationDataPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-            string ApplicationData_ProductG52 = Properties.Resources.ApplicationData_ProductG52;
-            string ApplicationData_ProductG52_2 = ConfigAppDomain.GetValue("ApplicationData_ProductG52", ApplicationData_ProductG52);
+            string dfltProductG52 = Properties.Resources.ApplicationData_ProductG52;
+            string ApplicationData_ProductG52 = ConfigAppDomain.GetValue("ApplicationData_ProductG52", dfltProductG52);
 
-            return Path.Combine(applicationDataPath, ApplicationData_ProductG52_2);
+            return Path.Combine(applicationDataPath, ApplicationData_ProductG52);
         }
         public static string GetFileName(string FileName, FileExistsAction fileExistsAction)
         {

@@ -289,19 +289,19 @@ namespace SoldeNor.Revit.FramingExtensions4D.Forms
             treeInfo.TConnection.IsVisible = false;
             treeInfo.VConnection.IsVisible = false;
             treeInfo.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor", "");
-            string fileNamePrPix = "Floor"; ;
-            treeInfo.WallFraming.PreviewResourceImage = fileNamePrPix + treeInfo.WallFraming.PreviewResourceImage;
-            treeInfo.WindowFraming.PreviewResourceImage = fileNamePrPix + treeInfo.WindowFraming.PreviewResourceImage;
-            treeInfo.DoorFraming.PreviewResourceImage = fileNamePrPix + treeInfo.DoorFraming.PreviewResourceImage;
-            treeInfo.OpeningFraming.PreviewResourceImage = fileNamePrPix + treeInfo.OpeningFraming.PreviewResourceImage;
-            treeInfo.LConnection.PreviewResourceImage = fileNamePrPix + treeInfo.LConnection.PreviewResourceImage;
-            treeInfo.TConnection.PreviewResourceImage = fileNamePrPix + treeInfo.TConnection.PreviewResourceImage;
-            treeInfo.FConnection.PreviewResourceImage = fileNamePrPix + treeInfo.FConnection.PreviewResourceImage;
-            treeInfo.VConnection.PreviewResourceImage = fileNamePrPix + treeInfo.VConnection.PreviewResourceImage;
-            treeInfo.Ridge.PreviewResourceImage = fileNamePrPix + treeInfo.Ridge.PreviewResourceImage;
-            treeInfo.Nogging.PreviewResourceImage = fileNamePrPix + treeInfo.Nogging.PreviewResourceImage;
-            treeInfo.Nogging2.PreviewResourceImage = fileNamePrPix + treeInfo.Nogging2.PreviewResourceImage;
-            treeInfo.VerticalNogging.PreviewResourceImage = fileNamePrPix + treeInfo.VerticalNogging.PreviewResourceImage;
+            string fileNamePrefix = "Floor";
+            treeInfo.WallFraming.PreviewResourceImage = fileNamePrefix + treeInfo.WallFraming.PreviewResourceImage;
+            treeInfo.WindowFraming.PreviewResourceImage = fileNamePrefix + treeInfo.WindowFraming.PreviewResourceImage;
+            treeInfo.DoorFraming.PreviewResourceImage = fileNamePrefix + treeInfo.DoorFraming.PreviewResourceImage;
+            treeInfo.OpeningFraming.PreviewResourceImage = fileNamePrefix + treeInfo.OpeningFraming.PreviewResourceImage;
+            treeInfo.LConnection.PreviewResourceImage = fileNamePrefix + treeInfo.LConnection.PreviewResourceImage;
+            treeInfo.TConnection.PreviewResourceImage = fileNamePrefix + treeInfo.TConnection.PreviewResourceImage;
+            treeInfo.FConnection.PreviewResourceImage = fileNamePrefix + treeInfo.FConnection.PreviewResourceImage;
+            treeInfo.VConnection.PreviewResourceImage = fileNamePrefix + treeInfo.VConnection.PreviewResourceImage;
+            treeInfo.Ridge.PreviewResourceImage = fileNamePrefix + treeInfo.Ridge.PreviewResourceImage;
+            treeInfo.Nogging.PreviewResourceImage = fileNamePrefix + treeInfo.Nogging.PreviewResourceImage;
+            treeInfo.Nogging2.PreviewResourceImage = fileNamePrefix + treeInfo.Nogging2.PreviewResourceImage;
+            treeInfo.VerticalNogging.PreviewResourceImage = fileNamePrefix + treeInfo.VerticalNogging.PreviewResourceImage;
             treeInfo.Brace.PreviewResourceImage = treeInfo.Brace.PreviewResourceImage;
             return treeInfo;
         }
@@ -358,19 +358,19 @@ namespace SoldeNor.Revit.FramingExtensions4D.Forms
             treeInfo.TConnection.IsVisible = false;
             treeInfo.VConnection.IsVisible = false;
             treeInfo.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor", "");
-            string fileNamePrPix = "Roof"; ;
-            treeInfo.WallFraming.PreviewResourceImage = fileNamePrPix + treeInfo.WallFraming.PreviewResourceImage;
-            treeInfo.WindowFraming.PreviewResourceImage = fileNamePrPix + treeInfo.WindowFraming.PreviewResourceImage;
-            treeInfo.DoorFraming.PreviewResourceImage = fileNamePrPix + treeInfo.DoorFraming.PreviewResourceImage;
-            treeInfo.OpeningFraming.PreviewResourceImage = fileNamePrPix + treeInfo.OpeningFraming.PreviewResourceImage;
-            treeInfo.LConnection.PreviewResourceImage = fileNamePrPix + treeInfo.LConnection.PreviewResourceImage;
-            treeInfo.TConnection.PreviewResourceImage = fileNamePrPix + treeInfo.TConnection.PreviewResourceImage;
-            treeInfo.FConnection.PreviewResourceImage = fileNamePrPix + treeInfo.FConnection.PreviewResourceImage;
-            treeInfo.VConnection.PreviewResourceImage = fileNamePrPix + treeInfo.VConnection.PreviewResourceImage;
-            treeInfo.Ridge.PreviewResourceImage = fileNamePrPix + treeInfo.Ridge.PreviewResourceImage;
-            treeInfo.Nogging.PreviewResourceImage = fileNamePrPix + treeInfo.Nogging.PreviewResourceImage;
-            treeInfo.Nogging2.PreviewResourceImage = fileNamePrPix + treeInfo.Nogging2.PreviewResourceImage;
-            treeInfo.VerticalNogging.PreviewResourceImage = fileNamePrPix + treeInfo.VerticalNogging.PreviewResourceImage;
+            string fileNamePrefix = "Roof";
+            treeInfo.WallFraming.PreviewResourceImage = fileNamePrefix + treeInfo.WallFraming.PreviewResourceImage;
+            treeInfo.WindowFraming.PreviewResourceImage = fileNamePrefix + treeInfo.WindowFraming.PreviewResourceImage;
+            treeInfo.DoorFraming.PreviewResourceImage = fileNamePrefix + treeInfo.DoorFraming.PreviewResourceImage;
+            treeInfo.OpeningFraming.PreviewResourceImage = fileNamePrefix + treeInfo.OpeningFraming.PreviewResourceImage;
+            treeInfo.LConnection.PreviewResourceImage = fileNamePrefix + treeInfo.LConnection.PreviewResourceImage;
+            treeInfo.TConnection.PreviewResourceImage = fileNamePrefix + treeInfo.TConnection.PreviewResourceImage;
+            treeInfo.FConnection.PreviewResourceImage = fileNamePrefix + treeInfo.FConnection.PreviewResourceImage;
+            treeInfo.VConnection.PreviewResourceImage = fileNamePrefix + treeInfo.VConnection.PreviewResourceImage;
+            treeInfo.Ridge.PreviewResourceImage = fileNamePrefix + treeInfo.Ridge.PreviewResourceImage;
+            treeInfo.Nogging.PreviewResourceImage = fileNamePrefix + treeInfo.Nogging.PreviewResourceImage;
+            treeInfo.Nogging2.PreviewResourceImage = fileNamePrefix + treeInfo.Nogging2.PreviewResourceImage;
+            treeInfo.VerticalNogging.PreviewResourceImage = fileNamePrefix + treeInfo.VerticalNogging.PreviewResourceImage;
             treeInfo.Brace.PreviewResourceImage = treeInfo.Brace.PreviewResourceImage;
 
             return treeInfo;
@@ -500,38 +500,38 @@ namespace SoldeNor.Revit.FramingExtensions4D.Forms
             if (ft != FrameHostType.WallFrame)
             {
                 //FLOORING
-                string flh = "Floor";
+                string hostPrefix = "Floor";
                 if (ft == FrameHostType.RoofFrame)
                 {
-                    flh = "Roof";
+                    hostPrefix = "Roof";
                 }
 
-                treeInfo.CommonSettings.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "_Flooring\\Common_Settings.png";
+                treeInfo.CommonSettings.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Common_Settings.png";
                 treeInfo.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
 
-                treeInfo.WallFraming.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "_Flooring\\Wall_Framing.png";
-                treeInfo.WindowFraming.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "_Flooring\\Window_Framing.png";
+                treeInfo.WallFraming.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Wall_Framing.png";
+                treeInfo.WindowFraming.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Window_Framing.png";
                 treeInfo.WindowFraming.PreviewResourceImage = "LogOpeningFrame";
-                treeInfo.DoorFraming.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "_Flooring\\Door_Framing.png";
+                treeInfo.DoorFraming.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Door_Framing.png";
                 treeInfo.DoorFraming.PreviewResourceImage = "LogOpeningFrame";
-                treeInfo.OpeningFraming.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "_Flooring\\Opening_Framing.png";
+                treeInfo.OpeningFraming.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Opening_Framing.png";
                 treeInfo.OpeningFraming.PreviewResourceImage = "LogOpeningFrame";
 
-                treeInfo.LConnection.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "_Flooring\\L_Connections.png";
-                treeInfo.TConnection.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "_Flooring\\T_Connections.png";
-                treeInfo.FConnection.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "_Flooring\\Free_End_Connection.png";
-                treeInfo.VConnection.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "_Flooring\\V_Connections.png";
-                treeInfo.Ridge.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "_Flooring\\Ridge.png";
+                treeInfo.LConnection.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\L_Connections.png";
+                treeInfo.TConnection.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\T_Connections.png";
+                treeInfo.FConnection.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Free_End_Connection.png";
+                treeInfo.VConnection.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\V_Connections.png";
+                treeInfo.Ridge.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Ridge.png";
                 treeInfo.Nogging.PreviewResourceImage = "LogOpeningFrame";
-                treeInfo.Nogging.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "_Flooring\\Common_Settings.png";
+                treeInfo.Nogging.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Common_Settings.png";
                 treeInfo.Nogging2.PreviewResourceImage = "LogOpeningFrame";
-                treeInfo.Nogging2.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "_Flooring\\Common_Settings.png";
+                treeInfo.Nogging2.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Common_Settings.png";
 
                 treeInfo.VerticalNogging.PreviewResourceImage = "LogOpeningFrame";
-                treeInfo.VerticalNogging.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "_Flooring\\FLFlooring.png";
+                treeInfo.VerticalNogging.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\FLFlooring.png";
 
                 treeInfo.Nogging2.DisplayName = "Flooring";
-                treeInfo.Brace.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "_Flooring\\Bracing.png";
+                treeInfo.Brace.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Bracing.png";
                 treeInfo.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
                 treeInfo.WallFraming.IsVisible = true;
                 treeInfo.WindowFraming.IsVisible = true;
@@ -547,9 +547,9 @@ namespace SoldeNor.Revit.FramingExtensions4D.Forms
                 treeInfo.Nogging.IsVisible = IsHorizontalNoggingVisible(treeInfo.Ct);
                 treeInfo.VerticalNogging.DisplayName = FramingLocalizationUtils.GetString("glocalCaptionLongitudinalFlooring", "");
                 treeInfo.Nogging.DisplayName = FramingLocalizationUtils.GetString("glocalCaptionTransverseFlooring", "");
-                treeInfo.VerAdditionalElements.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "Frame\\AddVer.png";
-                treeInfo.HorAdditionalElements.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "Frame\\AddHor.png";
-                treeInfo.CutOpenings.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "Frame\\CutOpenings.png";
+                treeInfo.VerAdditionalElements.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "Frame\\AddVer.png";
+                treeInfo.HorAdditionalElements.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "Frame\\AddHor.png";
+                treeInfo.CutOpenings.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "Frame\\CutOpenings.png";
             }
             else
             {
@@ -616,26 +616,26 @@ namespace SoldeNor.Revit.FramingExtensions4D.Forms
             treeInfo.VConnection.PreviewResourceImage = "BattenOpeningFrame";
             if (ft != FrameHostType.WallFrame)
             {
-                string flh = "Floor";
+                string hostPrefix = "Floor";
                 if (ft == FrameHostType.RoofFrame)
                 {
-                    flh = "Roof";
+                    hostPrefix = "Roof";
                 }
-                treeInfo.CommonSettings.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "_Batten\\Common_Settings.png";
-                treeInfo.WallFraming.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "_Batten\\Wall_Framing.png";
-                treeInfo.WindowFraming.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "_Batten\\Window_Framing.png";
-                treeInfo.DoorFraming.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "_Batten\\Door_Framing.png";
-                treeInfo.OpeningFraming.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "_Batten\\Opening_Framing.png";
+                treeInfo.CommonSettings.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Common_Settings.png";
+                treeInfo.WallFraming.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Wall_Framing.png";
+                treeInfo.WindowFraming.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Window_Framing.png";
+                treeInfo.DoorFraming.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Door_Framing.png";
+                treeInfo.OpeningFraming.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Opening_Framing.png";
 
-                treeInfo.LConnection.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "_Batten\\L_Connections.png";
-                treeInfo.TConnection.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "_Batten\\T_Connections.png";
-                treeInfo.FConnection.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "_Batten\\Free_End_Connection.png";
-                treeInfo.VConnection.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "_Batten\\V_Connections.png";
-                treeInfo.Ridge.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "_Batten\\Ridge.png";
-                treeInfo.Nogging.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "_Batten\\Noging.png";
-                treeInfo.Nogging2.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "_Batten\\Noging.png";
-                treeInfo.VerticalNogging.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "Frame\\ContinuousNoging.png";
-                treeInfo.Brace.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flh + "_Batten\\Bracing.png";
+                treeInfo.LConnection.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\L_Connections.png";
+                treeInfo.TConnection.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\T_Connections.png";
+                treeInfo.FConnection.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Free_End_Connection.png";
+                treeInfo.VConnection.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\V_Connections.png";
+                treeInfo.Ridge.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Ridge.png";
+                treeInfo.Nogging.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Noging.png";
+                treeInfo.Nogging2.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Noging.png";
+                treeInfo.VerticalNogging.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "Frame\\ContinuousNoging.png";
+                treeInfo.Brace.ResourceImage = "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Bracing.png";
 
                 treeInfo.CommonSettings.PreviewResourceImage = "BattenWallFrame";
                 treeInfo.Nogging.DisplayName = "Batten";
@@ -857,23 +857,23 @@ namespace SoldeNor.Revit.FramingExtensions4D.Forms
         }
         public string GetPreviewImage(string tag, Classes.Mark.StudType studType)
         {
-            string fileNamePr = "";
+            string fileNamePrefix = "";
             switch (Ct)
             {
                 case Config.ConfigurationType.VerticalSiding:
-                    fileNamePr = "VerticalSiding";
+                    fileNamePrefix = "VerticalSiding";
                     break;
                 case Config.ConfigurationType.WoodLog:
                 case Config.ConfigurationType.Siding:
-                    fileNamePr = "Log";
+                    fileNamePrefix = "Log";
                     break;
                 case Config.ConfigurationType.Batting:
-                    fileNamePr = "Batten";
+                    fileNamePrefix = "Batten";
                     break;
                 case Config.ConfigurationType.Wood:
                     if (Ft != FrameHostType.WallFrame)
                     {
-                        fileNamePr = "Floor";
+                        fileNamePrefix = "Floor";
                     }
                     break;
             }
@@ -887,22 +887,22 @@ namespace SoldeNor.Revit.FramingExtensions4D.Forms
                             switch (studType)
                             {
                                 case Classes.Mark.StudType.KingStud:
-                                    return fileNamePr +"WindowFraming_King_Studs";
+                                    return fileNamePrefix +"WindowFraming_King_Studs";
                                 case Classes.Mark.StudType.TrimmerStud:
-                                    return fileNamePr +"WindowFraming_Trimmer_Studs";
+                                    return fileNamePrefix +"WindowFraming_Trimmer_Studs";
                                 case Classes.Mark.StudType.TopTrimmerStud:
-                                    return fileNamePr + "WindowFraming_Top_Trimmer_Studs";
+                                    return fileNamePrefix + "WindowFraming_Top_Trimmer_Studs";
                                 case Classes.Mark.StudType.BottomCripleStud:
-                                    return fileNamePr + "WindowFraming_Bottom_Cripple_Studs";
+                                    return fileNamePrefix + "WindowFraming_Bottom_Cripple_Studs";
                                 case Classes.Mark.StudType.TopCrippleStud:
-                                    return fileNamePr + "WindowFraming_Top_Cripple_Studs";
+                                    return fileNamePrefix + "WindowFraming_Top_Cripple_Studs";
                                 case Classes.Mark.StudType.BottomTrimmerStud:
-                                    return fileNamePr + "WindowFraming_Bottom_Trimmer_Studs";
+                                    return fileNamePrefix + "WindowFraming_Bottom_Trimmer_Studs";
                                 case Classes.Mark.StudType.SillStud:
-                                    return fileNamePr +"WindowFraming_Sill";
+                                    return fileNamePrefix +"WindowFraming_Sill";
                                 case Classes.Mark.StudType.HeaderStud:
                                 case Classes.Mark.StudType.TopSupportHeaderStud:
-                                    return fileNamePr +"WindowFraming_Header";
+                                    return fileNamePrefix +"WindowFraming_Header";
                             }
                             return WindowFraming.PreviewResourceImage;
                         }
@@ -911,44 +911,44 @@ namespace SoldeNor.Revit.FramingExtensions4D.Forms
                             switch (studType)
                             {
                                 case Classes.Mark.StudType.KingStud:
-                                    return fileNamePr + "DoorFraming_King_Studs";
+                                    return fileNamePrefix + "DoorFraming_King_Studs";
                                 case Classes.Mark.StudType.TrimmerStud:
-                                    return fileNamePr + "DoorFraming_Trimmer_Studs";
+                                    return fileNamePrefix + "DoorFraming_Trimmer_Studs";
                                 case Classes.Mark.StudType.TopTrimmerStud:
-                                    return fileNamePr + "DoorFraming_Top_Trimmer_Studs";
+                                    return fileNamePrefix + "DoorFraming_Top_Trimmer_Studs";
                                 case Classes.Mark.StudType.TopCrippleStud:
-                                    return fileNamePr + "DoorFraming_Top_Cripple_Studs";
+                                    return fileNamePrefix + "DoorFraming_Top_Cripple_Studs";
                                 case Classes.Mark.StudType.SillStud:
-                                    return fileNamePr + "WindowFraming_Sill";
+                                    return fileNamePrefix + "WindowFraming_Sill";
                                 case Classes.Mark.StudType.HeaderStud:
                                 case Classes.Mark.StudType.TopSupportHeaderStud:
-                                    return fileNamePr +"DoorFraming_Header";
+                                    return fileNamePrefix +"DoorFraming_Header";
                             }
-                            return DoorFraming.PreviewResourceImage; ;
+                            return DoorFraming.PreviewResourceImage;
                         }
                     default:
                         {
                             switch (studType)
                             {
                                 case Classes.Mark.StudType.TopStud:
-                                    return fileNamePr + "WallFraming_Top_Plate";
+                                    return fileNamePrefix + "WallFraming_Top_Plate";
                                 case Classes.Mark.StudType.BottomStud:
                                     switch (tag)
                                     {
                                         case "Bottom_Plate_Cut":
-                                            return fileNamePr + "WallFraming_Bottom_Plate_Cut";
+                                            return fileNamePrefix + "WallFraming_Bottom_Plate_Cut";
                                         case "Bottom_Plate__Not_Cut":
-                                            return fileNamePr + "WallFraming_Bottom_Plate__Not_Cut";
+                                            return fileNamePrefix + "WallFraming_Bottom_Plate__Not_Cut";
                                         default:
-                                            return fileNamePr + "WallFraming_Bottom_Plate";
+                                            return fileNamePrefix + "WallFraming_Bottom_Plate";
                                     }
                                 case Classes.Mark.StudType.NoggingStud:
-                                    return fileNamePr + tag;
+                                    return fileNamePrefix + tag;
                                 case Classes.Mark.StudType.VerticalStud:
-                                    return fileNamePr + "WallFraming_Vertical_Stud";
+                                    return fileNamePrefix + "WallFraming_Vertical_Stud";
                                 case Classes.Mark.StudType.WallEndFEnd:
                                 default:
-                                    return fileNamePr + "OpeningFrame";
+                                    return fileNamePrefix + "OpeningFrame";
                             }
                         }
                 }
@@ -1073,10 +1073,10 @@ namespace SoldeNor.Revit.FramingExtensions4D.Forms
             {
                 if (st != Classes.Mark.StudType.INVALID)
                 {
-                    var eNme = Classes.Mark.StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
-                    if (!string.IsNullOrWhiteSpace(eNme))
+                    var enumName = Classes.Mark.StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
+                    if (!string.IsNullOrWhiteSpace(enumName))
                     {
-                        return eNme;
+                        return enumName;
                     }
                 }
             }

@@ -61,8 +61,8 @@ namespace SoldeNor.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
 
         private void OnCloseClick(object sender, RoutedEventArgs e)
         {
-            var _window = (Window) ((FrameworkElement) sender).TemplatedParent;
-            _window.Close();
+            var window = (Window) ((FrameworkElement) sender).TemplatedParent;
+            window.Close();
         }
 
         #region Protected members
@@ -74,14 +74,14 @@ namespace SoldeNor.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
         /// <param name="e">Event</param>
         protected void OnWindowSizeChanged(object sender, SizeChangedEventArgs e)
         {
-            var _newSize = e.NewSize.Width;
-            var _oldSize = e.PreviousSize.Width;
+            var newSize = e.NewSize.Width;
+            var oldSize = e.PreviousSize.Width;
 
-            if (_widthOnStart == 0 && _oldSize != 0)
+            if (_widthOnStart == 0 && oldSize != 0)
             {
-                _widthOnStart = _newSize;
+                _widthOnStart = newSize;
                 SizeToContent = SizeToContent.WidthAndHeight;
-                Width = _newSize;
+                Width = newSize;
                 if (_startCollapsed)
                 {
                     SetStartAsCollapsed();
@@ -97,8 +97,8 @@ namespace SoldeNor.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
         /// </summary>
         public override void OnApplyTemplate()
         {
-            var _button = GetTemplateChild("btnCollapse");
-            if(_button != null) ((Button) _button).Click += btnCollapseClick;
+            var button = GetTemplateChild("btnCollapse");
+            if(button != null) ((Button) button).Click += btnCollapseClick;
             base.OnApplyTemplate();
         }
 
@@ -110,12 +110,12 @@ namespace SoldeNor.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
         public void SetStartAsCollapsed()
         {
             _startCollapsed = true;
-            var _button = GetTemplateChild("btnCollapse");
+            var button = GetTemplateChild("btnCollapse");
             Width = _widthCollapsed;
 
-            if (_button != null)
+            if (button != null)
             {
-                ((SoldeNor.Wpf.Styles.Controls.XamlImage)((Button) _button).Content)?.SetResourceReference(
+                ((SoldeNor.Wpf.Styles.Controls.XamlImage)((Button) button).Content)?.SetResourceReference(
                     TemplateProperty, "Icon_ArrowsRight");
             }
         }
