@@ -52,8 +52,6 @@ public class MainWindowIconProvider : MarkupExtension, IValueConverter
         {
             var imageSource = _default;
 
-            imageSource = _default;
-
             if (value is Window win)
             {
                 win.Icon = imageSource;

@@ -9,7 +9,7 @@ namespace SoldeNor.Utilities.AppDomainUtils
     {
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG52.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG52.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -24,7 +24,7 @@ namespace SoldeNor.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG52.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG52.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -39,7 +39,7 @@ namespace SoldeNor.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("SoldeNor.Domain.LibraryPath", "").ToString();
+                return GetValue("SoldeNor.Domain.LibraryPath", "");
             }
             catch { }
             return "";
@@ -49,7 +49,7 @@ namespace SoldeNor.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch { }
             return "";
@@ -151,7 +151,7 @@ namespace SoldeNor.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG52.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG52.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -161,12 +161,12 @@ namespace SoldeNor.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG52.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG52.ActiveFunction", "");
         }
 
         public static string GetComponentName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG52.ComponentName", ("tools4revit")).ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG52.ComponentName", "tools4revit");
         }
         public static void SetDisplayVersion(string displayVersion)
         {
@@ -175,7 +175,7 @@ namespace SoldeNor.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG52.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG52.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -185,7 +185,7 @@ namespace SoldeNor.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG52.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG52.ProgramDataForlder", "");
         }
 
         public static void ShowHelp()

@@ -62,18 +62,18 @@ public class MouseMoveChangeImageTabBase : TreeViewTabProviderWithAddRemove
             {
                 if (GLOBAL_STATE.IsSteelTool())
                 {
-                    return BaseImagePath.Replace  (oldPath, "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesFloorMetal"); ;
+                    return BaseImagePath.Replace  (oldPath, "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesFloorMetal");
                 }
                 else
                 {
-                    return BaseImagePath.Replace(oldPath, "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesFloorWood"); ;
+                    return BaseImagePath.Replace(oldPath, "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesFloorWood");
 
                 }
 
             }
             else if (GLOBAL_STATE.IsSteelTool())
             {
-                return BaseImagePath.Replace(oldPath, "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesM"); ;
+                return BaseImagePath.Replace(oldPath, "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesM");
             }
            
         }
@@ -83,18 +83,18 @@ public class MouseMoveChangeImageTabBase : TreeViewTabProviderWithAddRemove
             {
                 if (GLOBAL_STATE.IsSteelTool())
                 {
-                    return BaseImagePath.Replace(oldPath, "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesFloorMetal"); ;
+                    return BaseImagePath.Replace(oldPath, "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesFloorMetal");
                 }
                 else
                 {   
-                    return BaseImagePath.Replace(oldPath, "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesFloorWood"); ;
+                    return BaseImagePath.Replace(oldPath, "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesFloorWood");
 
                 }
 
             }
             else if(GLOBAL_STATE.IsSteelTool())
             {
-                return BaseImagePath.Replace(oldPath, "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesM"); ;
+                return BaseImagePath.Replace(oldPath, "pack://application:,,,/SoldeNor.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesM");
 
             }
         }
