@@ -61,8 +61,7 @@ namespace SoldeNor.Utilities.AppDomainUtils
             string dfltProductG52 = Properties.Resources.ApplicationData_ProductG52;
             string ApplicationData_ProductG52 = ConfigAppDomain.GetValue("ApplicationData_ProductG52", dfltProductG52);
 
-            string subFolderName = toolName;
-            string productDir = Path.Combine(ApplicationData_ProductG52, subFolderName);
+            string productDir = Path.Combine(ApplicationData_ProductG52, toolName);
             string toolFolder = Path.Combine(applicationDataPath, productDir);
 
             if (createIfNotExist && !InputOutputUtilities.DirectoryExists(toolFolder))
@@ -460,8 +459,7 @@ namespace SoldeNor.Utilities.AppDomainUtils
             }
             else
             {
-                string sPath2 = sAppProperDirectoryPath;
-                qualifiedPath = sPath2 + "\\test_Permissions.txt";
+                qualifiedPath = sAppProperDirectoryPath + "\\test_Permissions.txt";
                 try
                 {
                     using (FileStream fs = new FileStream(qualifiedPath, FileMode.Create))
@@ -523,7 +521,7 @@ namespace SoldeNor.Utilities.AppDomainUtils
                     return Serializer.DeserializeXml(oSerializationClass, IsoFileName, false);
                 }
             }
-            catch (Exception ex) when (catchExceptions)
+            catch (Exception) when (catchExceptions)
             {
                 return null;
             }
@@ -553,7 +551,7 @@ namespace SoldeNor.Utilities.AppDomainUtils
                 File.Copy(IsoFileNameOld, IsoFileNameNew);
                 File.Delete(IsoFileNameOld);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 throw;
             }

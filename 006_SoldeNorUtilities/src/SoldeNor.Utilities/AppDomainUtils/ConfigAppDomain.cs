@@ -129,7 +129,7 @@ namespace SoldeNor.Utilities.AppDomainUtils
                 Progress.HideCancelButton();
                 SetValue("PelreLiaRevitBidExtentionsG52.ActiveFunction", "");
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -196,7 +196,7 @@ namespace SoldeNor.Utilities.AppDomainUtils
                 if (!string.IsNullOrWhiteSpace(url))
                     HttpLinkLauncher.OpenLink(url);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }

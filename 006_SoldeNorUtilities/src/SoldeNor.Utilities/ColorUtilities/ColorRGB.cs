@@ -28,8 +28,7 @@ namespace SoldeNor.Utilities.ColorUtilities
 
         public static implicit operator Color(ColorRGB rgb)
         {
-            Color c = Color.FromArgb(rgb.A, rgb.R, rgb.G, rgb.B);
-            return c;
+            return Color.FromArgb(rgb.A, rgb.R, rgb.G, rgb.B);
         }
 
         public static explicit operator ColorRGB(Color c)
@@ -98,15 +97,13 @@ namespace SoldeNor.Utilities.ColorUtilities
                 }
             }
 
-            ColorRGB rgb = new ColorRGB
+            return new ColorRGB
             {
                 R = Convert.ToByte(r * 255.0f),
                 G = Convert.ToByte(g * 255.0f),
                 B = Convert.ToByte(b * 255.0f),
                 A = Convert.ToByte(A * 255.0f)
             };
-
-            return rgb;
         }
 
         public float H
